@@ -1,0 +1,8 @@
+using System;
+
+namespace Zalvotia.Ics.Transporter.Infos.Dtos;
+
+public class TransporterPointDto : CreateUpdateTransporterPointDto
+{
+    public Guid Id { get; set; }
+}

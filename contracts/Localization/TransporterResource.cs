@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Transporter.Localization;
+
+public class TransporterResource
+{
+}

@@ -1,0 +1,13 @@
+// Stand-in for the package Zalvotia.Abp.AspNetCore.Mvc.UI.Packages: the AMap script contributor,
+// which adds the stand-in of the AMap JS API (libs/amap/amap.js).
+using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
+
+namespace Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.AMap;
+
+public class AMapScriptContributor : BundleContributor
+{
+    public override void ConfigureBundle(BundleConfigurationContext context)
+    {
+        context.Files.Add("/libs/amap/amap.js");
+    }
+}
