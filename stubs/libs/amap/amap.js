@@ -11,10 +11,9 @@ var AMap = (function () {
         constructor(container, options) {
             this.el = typeof container === 'string' ? document.getElementById(container) : container;
             Object.assign(this.el.style, { position: 'relative', overflow: 'hidden', background: '#eef2f5' });
-            Object.assign(this, { zoom: 10, overlays: [] }, options);
+            Object.assign(this, { center: [116.397, 39.909], zoom: 10, overlays: [] }, options);
             this.render();
         }
-        setCenter(center) { this.center = center; this.render(); }
         clearMap() { this.overlays = []; this.render(); }
         setFitView() {
             const points = this.overlays.flatMap(overlay => overlay.points());
@@ -50,7 +49,6 @@ var AMap = (function () {
         points() { return [this.position]; }
         draw(map) {
             const [x, y] = map.pixel(this.position), marker = document.createElement('div');
-            marker.className = 'amap-marker';
             marker.textContent = '\u25CF ' + (this.title || '');
             marker.style.cssText = `position:absolute;left:${x - 5}px;top:${y - 10}px;color:#d00;white-space:nowrap`;
             map.el.append(marker);
