@@ -1,4 +1,4 @@
-// Stand-in for the package Bangle.Abp.TagHelperPlus: an empty module; none of its tag helpers is used.
+// Stand-in for the package Bangle.Abp.TagHelperPlus: an empty module.
 using Volo.Abp.Modularity;
 
 namespace Bangle.Abp.TagHelperPlus;

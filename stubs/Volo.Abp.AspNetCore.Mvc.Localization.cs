@@ -1,5 +1,4 @@
-// Stand-in for the package Volo.Abp.AspNetCore.Mvc: which resource localizes the data annotations
-// of an assembly.
+// Stand-in for the package Volo.Abp.AspNetCore.Mvc: data-annotation localization options.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -1,5 +1,4 @@
-// Stand-in for the package Volo.Abp.AspNetCore.Mvc.UI.Bundling: bundle contributors and the
-// abp-script tag helper, which writes one script element for each file, without bundling.
+// Stand-in for the package Volo.Abp.AspNetCore.Mvc.UI.Bundling: one script element a file, unbundled.
 using System;
 using System.Collections.Generic;
 using System.Text.Encodings.Web;

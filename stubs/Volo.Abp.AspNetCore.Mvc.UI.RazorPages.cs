@@ -1,5 +1,4 @@
-// Stand-in for the package Volo.Abp.AspNetCore.Mvc.UI: the Razor page model base. A POST whose
-// model state is invalid is answered 400 with the page, before its handler runs.
+// Stand-in for the package Volo.Abp.AspNetCore.Mvc.UI: the page model base; an invalid POST gets 400.
 using System;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;

@@ -1,5 +1,4 @@
-// Stand-in for the package Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared: sets up MVC (Razor Pages,
-// controllers, the pre-configured IMvcBuilder actions and data-annotation localization).
+// Stand-in for the package Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared: the MVC set-up.
 using System.Collections.Generic;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.AspNetCore.Mvc.Localization;

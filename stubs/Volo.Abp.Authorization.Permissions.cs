@@ -1,5 +1,4 @@
-// Stand-in for the package Volo.Abp.Authorization: the permission store and sign-in are not
-// rebuilt; a permission is granted when the configuration value Permissions:<name> is true.
+// Stand-in for the package Volo.Abp.Authorization: granted when configuration Permissions:<name> is true.
 using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
 using Volo.Abp.DependencyInjection;

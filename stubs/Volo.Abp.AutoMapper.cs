@@ -1,5 +1,4 @@
-// Stand-in for the package Volo.Abp.AutoMapper: builds one AutoMapper configuration from the
-// modules' profiles, validating those added with validate at start.
+// Stand-in for the package Volo.Abp.AutoMapper; maps added with validate are checked at start.
 using System;
 using System.Collections.Generic;
 using AutoMapper;

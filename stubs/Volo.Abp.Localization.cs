@@ -1,5 +1,4 @@
-// Stand-in for the package Volo.Abp.Localization: resources whose texts are JSON files of the
-// virtual file system ({"culture":"en","texts":{...}}); a missing key is shown as itself.
+// Stand-in for the package Volo.Abp.Localization: texts from JSON files; a missing key shows itself.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,13 +17,11 @@ public class AbpLocalizationOptions
 
 public class LocalizationResource(string defaultCultureName)
 {
-    public string DefaultCultureName { get; } = defaultCultureName;
-
-    public string VirtualPath { get; private set; }
+    public string JsonPath { get; private set; }
 
     public LocalizationResource AddVirtualJson(string virtualPath)
     {
-        VirtualPath = virtualPath;
+        JsonPath = $"{virtualPath}/{defaultCultureName}.json";
         return this;
     }
 }
@@ -48,7 +45,7 @@ public class JsonStringLocalizerFactory(IOptions<AbpLocalizationOptions> options
             return new JsonStringLocalizer([]);
         }
 
-        using var stream = fileProvider.GetFileInfo($"{resource.VirtualPath}/{resource.DefaultCultureName}.json").CreateReadStream();
+        using var stream = fileProvider.GetFileInfo(resource.JsonPath).CreateReadStream();
         var texts = JsonDocument.Parse(stream).RootElement.GetProperty("texts");
         return new JsonStringLocalizer(texts.EnumerateObject().ToDictionary(text => text.Name, text => text.Value.GetString()));
     }

@@ -1,5 +1,4 @@
-// Stand-in for the package Volo.Abp.VirtualFileSystem: one file provider over the embedded files
-// of the modules' assemblies, found by their paths.
+// Stand-in for the package Volo.Abp.VirtualFileSystem: the modules' embedded files by path.
 using System.Collections.Generic;
 using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Options;

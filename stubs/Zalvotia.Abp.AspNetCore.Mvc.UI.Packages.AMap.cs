@@ -1,5 +1,4 @@
-// Stand-in for the package Zalvotia.Abp.AspNetCore.Mvc.UI.Packages: the AMap script contributor,
-// which adds the stand-in of the AMap JS API (libs/amap/amap.js).
+// Stand-in for the package Zalvotia.Abp.AspNetCore.Mvc.UI.Packages: the AMap JS stand-in's contributor.
 using Volo.Abp.AspNetCore.Mvc.UI.Bundling;
 
 namespace Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.AMap;

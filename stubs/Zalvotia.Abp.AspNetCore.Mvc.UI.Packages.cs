@@ -1,5 +1,4 @@
-// Stand-in for the package Zalvotia.Abp.AspNetCore.Mvc.UI.Packages: serves its scripts
-// (libs/amap/amap.js) through the virtual file system.
+// Stand-in for the package Zalvotia.Abp.AspNetCore.Mvc.UI.Packages: serves libs/.
 using Volo.Abp.Modularity;
 using Volo.Abp.VirtualFileSystem;
 

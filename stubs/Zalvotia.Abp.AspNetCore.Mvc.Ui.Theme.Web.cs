@@ -1,5 +1,4 @@
-// Stand-in for the package Zalvotia.Abp.AspNetCore.Mvc.Ui.Theme.Web: the layout
-// (Themes/Zalvotia/Layout.cshtml) with the main menu and the modal script.
+// Stand-in for the package Zalvotia.Abp.AspNetCore.Mvc.Ui.Theme.Web: the layout (Themes/).
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.AspNetCore.Mvc.UI.Theme.Shared;
 using Volo.Abp.Modularity;

@@ -3,9 +3,6 @@ using Zalvotia.Ics.Transporter.Infos;
 
 namespace Zalvotia.Ics.Transporter.Records;
 
-/// <summary>
-/// A GPS position that a truck's device reported; the devices' gateway writes these.
-/// </summary>
 public class TransporterRecord
 {
     public Guid Id { get; set; }

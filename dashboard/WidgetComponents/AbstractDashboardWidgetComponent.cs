@@ -8,8 +8,7 @@ using Zalvotia.Ics.Dashboard.WidgetComponents.Dtos;
 namespace Zalvotia.Ics.Dashboard.WidgetComponents;
 
 /// <summary>
-/// A widget that a dashboard can show: its name, the parameters it lists with their default values,
-/// and the view component that renders it with the parameters built from the stored values.
+/// A dashboard widget: its name, listed parameters, and view component with params built from stored values.
 /// </summary>
 public abstract class AbstractDashboardWidgetComponent<TResource, TViewComponent>
 {
