@@ -1,5 +1,6 @@
 // Stand-in for the package Volo.Abp.Localization: texts from JSON files; a missing key shows itself.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
@@ -38,7 +39,11 @@ public static class LocalizationResourceDictionaryExtensions
 public class JsonStringLocalizerFactory(IOptions<AbpLocalizationOptions> options, IVirtualFileProvider fileProvider)
     : IStringLocalizerFactory, ISingletonDependency
 {
-    public IStringLocalizer Create(Type resourceSource)
+    private readonly ConcurrentDictionary<Type, IStringLocalizer> _localizers = new();
+
+    public IStringLocalizer Create(Type resourceSource) => _localizers.GetOrAdd(resourceSource, Load);
+
+    private IStringLocalizer Load(Type resourceSource)
     {
         if (!options.Value.Resources.TryGetValue(resourceSource, out var resource))
         {
