@@ -63,7 +63,7 @@ public class RecordTests : IClassFixture<TransporterWebApplicationFactory>
     }
 
     [Theory]
-    [InlineData("TransporterRecord", "value=\"23:59:59.000\"")]
+    [InlineData("TransporterRecord", "T23:59:59.000\"")]
     [InlineData("MapReplay", "type=\"date\"")]
     [InlineData("MapRealTime", "type=\"datetime-local\"")]
     public async Task Page_Offers_The_Trucks_And_Default_Times(string page, string fragment)

@@ -22,7 +22,8 @@ public class IndexModel : TransporterPageModel
 
         // Current local time cut to the whole minute, so the default range is the past 24 hours
         // ending at that minute, e.g. 14:37 yesterday to 14:37 today.
-        var now = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, 0);
+        var now = DateTime.Now;
+        now = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
         this.Filter = new TransporterMapReplayFilterInput
         {
             StartTime = now.AddDays(-1),

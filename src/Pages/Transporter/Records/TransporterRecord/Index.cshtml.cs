@@ -41,12 +41,12 @@ public class IndexModel : TransporterPageModel
         public Guid? TruckId { get; set; }
 
         [FormControlSize(AbpFormControlSize.Small)]
-        [DataType(DataType.Time)]
+        [DataType(DataType.DateTime)]
         [Display(Name = "TransporterRecordStartTime")]
         public DateTime StartTime { get; set; }
 
         [FormControlSize(AbpFormControlSize.Small)]
-        [DataType(DataType.Time)]
+        [DataType(DataType.DateTime)]
         [Display(Name = "TransporterRecordEndTime")]
         public DateTime EndTime { get; set; }
     }
