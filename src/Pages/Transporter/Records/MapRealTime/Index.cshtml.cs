@@ -11,7 +11,7 @@ namespace Zalvotia.Ics.Transporter.Web.Pages.Transporter.Records.MapRealTime;
 public class IndexModel : TransporterPageModel
 {
     public List<SelectListItem> TruckList { get; set; }
-    public TransporterMapReplayFilterInput Filter { get; set; }
+    public TransporterMapRealTimeFilterInput Filter { get; set; }
 
     protected ITransporterTruckAppService TruckAppService => LazyServiceProvider.LazyGetRequiredService<ITransporterTruckAppService>();
 
@@ -24,7 +24,7 @@ public class IndexModel : TransporterPageModel
         // ending at that minute, e.g. 14:37 yesterday to 14:37 today.
         var now = DateTime.Now;
         now = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0);
-        this.Filter = new TransporterMapReplayFilterInput
+        this.Filter = new TransporterMapRealTimeFilterInput
         {
             StartTime = now.AddDays(-1),
             EndTime = now,
@@ -33,7 +33,7 @@ public class IndexModel : TransporterPageModel
     /// <summary>
     /// Differs from the replay filter in having nullable full date-time bounds and no Day field.
     /// </summary>
-    public class TransporterMapReplayFilterInput
+    public class TransporterMapRealTimeFilterInput
     {
         [FormControlSize(AbpFormControlSize.Small)]
         [SelectItems(nameof(TruckList))]
