@@ -32,13 +32,12 @@ public class TransporterRealTimeMapWidgetDashboardWidgetComponent : AbstractDash
         var lat = data.GetProperty("lat",TransporterRealTimeMapWidgetViewComponent.DefaultLat);
         var lng = data.GetProperty("lng",TransporterRealTimeMapWidgetViewComponent.DefaultLng);
         var zoom = data.GetProperty("zoom",TransporterRealTimeMapWidgetViewComponent.DefaultZoom);
-        var viewComponentParamObj = new
+        return new
         {
             height = height,
             lat = lat,
             lng = lng,
             zoom = zoom,
         };
-        return viewComponentParamObj;
     }
 }

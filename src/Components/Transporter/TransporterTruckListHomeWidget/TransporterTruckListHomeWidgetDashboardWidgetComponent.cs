@@ -34,12 +34,11 @@ public class TransporterTruckListHomeWidgetDashboardWidgetComponent : AbstractDa
         var height = data.GetProperty("height",TransporterTruckListHomeWidgetViewComponent.DefaultHeight);
         var pageSize = data.GetProperty("pageSize",TransporterTruckListHomeWidgetViewComponent.DefaultPageSize);
         var interval = data.GetProperty("interval",TransporterTruckListHomeWidgetViewComponent.DefaultInterval);
-        var viewComponentParamObj = new
+        return new
         {
             height = height,
             pageSize = pageSize,
             interval = interval
         };
-        return viewComponentParamObj;
     }
 }

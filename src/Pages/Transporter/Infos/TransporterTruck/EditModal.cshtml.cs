@@ -27,8 +27,7 @@ public class EditModalModel : TransporterPageModel
     public virtual async Task OnGetAsync()
     {
         var item = await _service.GetAsync(Id);
-        var dto = ObjectMapper.Map<TransporterTruckDto, CreateEditTransporterTruckViewModel>(item);
-        ViewModel = dto;
+        ViewModel = ObjectMapper.Map<TransporterTruckDto, CreateEditTransporterTruckViewModel>(item);
     }
     /// <summary>
     /// The Id is posted back from the hidden input, so updates go to the truck that was loaded.
